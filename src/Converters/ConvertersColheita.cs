@@ -256,8 +256,8 @@ public static class ConvertersColheita
     {
         if (!num.HasValue) return $"{0.ToString()} ha";
 
-        // Multiplies by 1000 and divides by 10000, a net factor of 0.1: 25 becomes "2.50 ha".
-        string result = $"{((num.Value.Value * 1000) / 10000).ToString("F2", CultureInfo.InvariantCulture)} ha";
+        // Shows the hectares with two decimals: 25 becomes "25.00 ha".
+        string result = $"{num.Value.Value.ToString("F2", CultureInfo.InvariantCulture)} ha";
 
         return result;
     });

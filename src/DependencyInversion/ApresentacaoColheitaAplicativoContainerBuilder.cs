@@ -34,6 +34,7 @@ public class ApresentacaoColheitaAplicativoContainerBuilder : ImmutableContainer
     {
         yield return new ApresentacaoContainerRegistration();
         yield return new ImmutableContainerBuilder(GetRegistrations());
+        yield return new ModeloColheitaAplicativoContainerRegistration();
     }
 
     /// <summary>
