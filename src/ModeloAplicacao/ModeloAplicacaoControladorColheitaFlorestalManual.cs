@@ -94,13 +94,13 @@ public abstract partial class ModeloAplicacaoControladorColheitaFlorestalManual 
 
         if (Indicadores.ArvoresCortadas >= Parametros.NumeroMaximoArvores.Value)
         {
-            RegistrarAlarme("Número máximo de árvores atingido");
+            RegistrarAlarme("Número máximo");
             return;
         }
 
         if (TempoTotal.Value - tempoUltimaArvore < Parametros.TempoMinimoEntreArvores.Value)
         {
-            RegistrarAlarme("Tempo mínimo entre árvores não respeitado");
+            RegistrarAlarme("Tempo mínimo");
         }
 
         tempoUltimaArvore = TempoTotal.Value;
