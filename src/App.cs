@@ -1,7 +1,10 @@
 using Avalonia;
 using Avalonia.Controls.ApplicationLifetimes;
 using Avalonia.Themes.Fluent;
+using Avalonia.Threading;
+using Microsoft.Extensions.DependencyInjection;
 using Solribex.Maquina.Controladores.Apresentacao.Colheita.Aplicativo.DependencyInversion;
+using Solribex.Maquina.Controladores.ModeloAplicacao.ColheitaFlorestal;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Colheita.Aplicativo;
 
@@ -17,7 +20,16 @@ public class App : Application
     {
         if (ApplicationLifetime is IClassicDesktopStyleApplicationLifetime desktop)
         {
-            desktop.MainWindow = new JanelaPrincipal(new ApresentacaoColheitaAplicativoContainerBuilder().Build());
+            var container = new ApresentacaoColheitaAplicativoContainerBuilder().Build();
+            desktop.MainWindow = new JanelaPrincipal(container);
+
+            // The simulation of every module advances one second at a time.
+            var modelos = container.GetServices<ModeloAplicacaoControladorColheitaFlorestalManual>().ToList();
+            DispatcherTimer.Run(() =>
+            {
+                modelos.ForEach(modelo => modelo.Tick());
+                return true;
+            }, TimeSpan.FromSeconds(1));
         }
 
         base.OnFrameworkInitializationCompleted();

@@ -1,5 +1,4 @@
 using Avalonia.Controls;
-using Avalonia.Threading;
 using Microsoft.Extensions.DependencyInjection;
 using Solribex.Maquina.Controladores.Apresentacao.Colheita.Aplicativo.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Colheita.Aplicativo.MenuInicial;
@@ -7,14 +6,12 @@ using Solribex.Maquina.Controladores.Apresentacao.Colheita.Aplicativo.ModuloFell
 using Solribex.Maquina.Controladores.Apresentacao.Colheita.Aplicativo.ModuloForwarder;
 using Solribex.Maquina.Controladores.Apresentacao.Colheita.Aplicativo.ModuloHarvester;
 using Solribex.Maquina.Controladores.Apresentacao.Colheita.Aplicativo.ModuloSkidder;
-using Solribex.Maquina.Controladores.ModeloAplicacao.ColheitaFlorestal;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.ColheitaFlorestal;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Colheita.Aplicativo;
 
 /// <summary>
-/// The one window of the app: shows the screen the shared navigation asks for, resolved from the container, and
-/// ticks the simulation of every module once a second.
+/// The one window of the app: shows the screen the shared navigation asks for, resolved from the container.
 /// </summary>
 public class JanelaPrincipal : Window
 {
@@ -39,12 +36,5 @@ public class JanelaPrincipal : Window
         var navegacao = container.GetRequiredService<NavegacaoColheitaFlorestal>();
         navegacao.ShowScreenAction += tela => Content = container.GetRequiredService(Telas[tela]);
         navegacao.MostrarTela(TelasColheitaFlorestal.TelaInicial);
-
-        var modelos = container.GetServices<ModeloAplicacaoControladorColheitaFlorestalManual>().ToList();
-        DispatcherTimer.Run(() =>
-        {
-            modelos.ForEach(modelo => modelo.Tick());
-            return true;
-        }, TimeSpan.FromSeconds(1));
     }
 }

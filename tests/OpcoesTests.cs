@@ -99,8 +99,8 @@ public class OpcoesTests
     [AvaloniaFact]
     public void Mapa_imports_the_points_that_the_navigation_map_draws_and_explains_a_missing_file()
     {
-        var pasta = Directory.CreateTempSubdirectory().FullName;
-        var shp = Path.Combine(pasta, "pontos.shp");
+        var pasta = Directory.CreateTempSubdirectory();
+        var shp = Path.Combine(pasta.FullName, "pontos.shp");
         var app = new Aplicativo();
         var abas = AbrirOpcoes(app, TelasColheitaFlorestal.TelaModuloForwarder);
         abas.SelectedIndex = 3;
@@ -119,6 +119,7 @@ public class OpcoesTests
         app.Clicar("Voltar");
         var mapa = app.Tela<MapaShapeMaquinaUISkia>();
         Assert.Equal([30.0, 40.0], mapa.ColecaoDeInformacaoShapePonto!.Skip(1).Take(1).SelectMany(p => new[] { p.X, p.Y }));
+        pasta.Delete(true);
     }
 
     [AvaloniaFact]
