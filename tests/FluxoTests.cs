@@ -67,7 +67,8 @@ public class FluxoTests
         var expansor = app.Janela.GetVisualDescendants().OfType<ButtonContentExpander>().Single(e => e.Name == "ExpanderSupEsquerdo");
         expansor.IsExpanded = true;
         app.Atualizar();
-        app.Clicar(app.Janela.GetVisualDescendants().OfType<Button>().Single(b => b.Name == "BotaoConfiguracao"));
+        var engrenagem = app.Janela.GetVisualDescendants().OfType<Button>().Single(b => b.Name == "BotaoConfiguracao");
+        app.Clicar(engrenagem);
         Assert.False(expansor.IsExpanded);
 
         var abas = app.Tela<SolribexTabControl>();
@@ -84,6 +85,9 @@ public class FluxoTests
 
         app.Clicar("Voltar");
         Assert.Contains(app.Janela.GetVisualDescendants(), v => v.GetType().Name == $"ApresentacaoNavegacaoModulo{modulo}");
+        expansor.IsExpanded = true;
+        app.Clicar(((Panel)engrenagem.Parent!).Children.OfType<Button>().First());
+        app.Tela<ApresentacaoOpcoesControladorColheita>();
     }
 
     [AvaloniaFact]
