@@ -91,7 +91,7 @@ public class FluxoTests
     }
 
     [AvaloniaFact]
-    public void Navigation_buttons_switch_the_controller_and_simulate_the_electronics()
+    public void Navigation_buttons_switch_the_controller_simulate_the_electronics_and_the_navigation_mode()
     {
         var app = new Aplicativo();
         app.Resolver<NavegacaoColheitaFlorestal>().MostrarTela(TelasColheitaFlorestal.TelaModuloSkidder);
@@ -109,5 +109,10 @@ public class FluxoTests
         modelo.Tick();
         app.Atualizar();
         Assert.Equal(modelo.Parametros.VelocidadeMaxima.Value, app.Tela<TachometerUI>().Valor);
+
+        app.Janela.GetVisualDescendants().OfType<ButtonContentExpander>().Single(e => e.Name == "MenuVistaExpander").IsExpanded = true;
+        app.Atualizar();
+        app.Clicar(app.Janela.GetVisualDescendants().OfType<Button>().Single(b => b.Name == "BotaoNavigationMode"));
+        Assert.True(modelo.NavigationMode);
     }
 }
