@@ -20,7 +20,7 @@ public abstract partial class ModeloAplicacaoControladorColheitaFlorestalManual 
     private float? tempoUltimaArvore;
 
     [ObservableProperty] private Second tempoTotal;
-    [ObservableProperty] private bool carregado;
+    [ObservableProperty, NotifyPropertyChangedFor(nameof(UpdateFloorLines))] private bool carregado;
 
     protected ModeloAplicacaoControladorColheitaFlorestalManual(
         ModeloAplicacaoTrabalhoColheitaFlorestal trabalho,
@@ -88,7 +88,6 @@ public abstract partial class ModeloAplicacaoControladorColheitaFlorestalManual 
         if (!carregar)
         {
             Carregado = false;
-            OnPropertyChanged(nameof(UpdateFloorLines));
             return;
         }
 
@@ -106,7 +105,6 @@ public abstract partial class ModeloAplicacaoControladorColheitaFlorestalManual 
         tempoUltimaArvore = TempoTotal.Value;
         Indicadores.ArvoresCortadas++;
         Carregado = true;
-        OnPropertyChanged(nameof(UpdateFloorLines));
     }
 
     /// <summary>Um segundo de simulação.</summary>
