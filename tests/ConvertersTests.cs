@@ -1,4 +1,5 @@
 using System.Globalization;
+using Avalonia.Data;
 using Solribex.Maquina.Controladores.Apresentacao.Colheita.Aplicativo.Converters;
 using Solribex.Mathematics.Model.Dimensions;
 using Solribex.Mathematics.Model.Dimensions.Area;
@@ -29,7 +30,7 @@ public class ConvertersTests
     }
 
     [Fact]
-    public void Editable_percent_and_metre_read_back_bad_or_empty_text_as_zero()
+    public void Editable_percent_and_metre_leave_empty_or_bad_text_unwritten()
     {
         var percent = new ConvertPercentToString();
         var metre = new ConvertMetreToString();
@@ -37,12 +38,12 @@ public class ConvertersTests
 
         Assert.Equal("12", percent.Convert(new Percent(12), typeof(string), null, cultura));
         Assert.Equal(new Percent(12), percent.ConvertBack("12", typeof(Percent), null, cultura));
-        Assert.Equal(Percent.Zero, percent.ConvertBack("doze", typeof(Percent), null, cultura));
-        Assert.Equal(Percent.Zero, percent.ConvertBack(string.Empty, typeof(Percent), null, cultura));
+        Assert.Equal(BindingOperations.DoNothing, percent.ConvertBack("doze", typeof(Percent), null, cultura));
+        Assert.Equal(BindingOperations.DoNothing, percent.ConvertBack(string.Empty, typeof(Percent), null, cultura));
 
         Assert.Equal("3", metre.Convert(new Metre(3), typeof(string), null, cultura));
         Assert.Equal(new Metre(3), metre.ConvertBack("3", typeof(Metre), null, cultura));
-        Assert.Equal(Metre.Zero, metre.ConvertBack("três", typeof(Metre), null, cultura));
+        Assert.Equal(BindingOperations.DoNothing, metre.ConvertBack("três", typeof(Metre), null, cultura));
         Assert.Equal(string.Empty, metre.Convert(null, typeof(string), null, cultura));
     }
 }

@@ -53,7 +53,7 @@ public class OpcoesTests
 
         Campo(app, "Velocidade Mínima").Text = "9";
         Campo(app, "Largura da Aplicação").Text = "não é número";
-        Assert.Equal(Percent.Zero, modelo.ParametrosEditavel.LarguraDeAplicacao);
+        Assert.Equal(new Percent(4), modelo.ParametrosEditavel.LarguraDeAplicacao);
         app.Clicar("Voltar");
         Assert.Equal(new Percent(7), modelo.ParametrosEditavel.VelocidadeMinima);
         Assert.Equal(new Percent(4), modelo.ParametrosEditavel.LarguraDeAplicacao);

@@ -42,8 +42,8 @@ public class ConvertMetreToString : IValueConverter
     public object ConvertBack(object? value, Type targetType, object? parameter, CultureInfo culture)
     {
 
-        // Null, non-string or empty input reads back as zero rather than failing the binding.
-        if (value is null || value.GetType() != typeof(string) || string.IsNullOrEmpty((string)value))
+        // Null or non-string input reads back as zero rather than failing the binding.
+        if (value is null || value.GetType() != typeof(string))
         {
             return Metre.Zero;
         }
@@ -51,12 +51,11 @@ public class ConvertMetreToString : IValueConverter
         {
             string text = (string)value;
 
-            // Unparseable text also becomes zero, so a typing slip silently sets the value to 0.
-            // Parsing uses the current thread culture, so "1.5" and "1,5" depend on the device
-            // locale.
+            // Empty or unparseable text leaves the value as it was. Parsing uses the current thread
+            // culture, so "1.5" and "1,5" depend on the device locale.
             return double.TryParse(text, out var result)
                 ? new Metre(result)
-                : Metre.Zero;
+                : BindingOperations.DoNothing;
         }
     }
 }
@@ -82,7 +81,7 @@ public class ConvertPercentToString : IValueConverter
     public object ConvertBack(object? value, Type targetType, object? parameter, CultureInfo culture)
     {
 
-        if (value is null || value.GetType() != typeof(string) || string.IsNullOrEmpty((string)value))
+        if (value is null || value.GetType() != typeof(string))
         {
             return Percent.Zero;
         }
@@ -92,7 +91,7 @@ public class ConvertPercentToString : IValueConverter
 
             return float.TryParse(text, out var result)
                 ? new Percent(result)
-                : Percent.Zero;
+                : BindingOperations.DoNothing;
         }
     }
 }
