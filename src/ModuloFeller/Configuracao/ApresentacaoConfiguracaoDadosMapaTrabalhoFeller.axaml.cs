@@ -1,36 +1,18 @@
-using Avalonia.Controls;
-using CommunityToolkit.Mvvm.Input;
-using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Maquina.Controladores.Apresentacao.Colheita.Aplicativo.Configuracao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.ColheitaFlorestal.ModuloColheitaFlorestalFeller.Configuracao;
 using OpenFileDialog = Solribex.Presentation.View.OpenFileDialog;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Colheita.Aplicativo.ModuloFeller.Configuracao;
 
 /// <summary>
-/// Mapa tab of the Feller module: .shp and .dbf paths, typed or picked, and the import.
+/// Mapa tab of the Feller module.
 /// </summary>
-public partial class ApresentacaoConfiguracaoDadosMapaTrabalhoFeller : UserControl<ModeloApresentacaoConfiguracaoDadosMapaTrabalhoFeller, Void, Void>
+public partial class ApresentacaoConfiguracaoDadosMapaTrabalhoFeller
+    : ApresentacaoConfiguracaoDadosMapaTrabalho<ModeloApresentacaoConfiguracaoDadosMapaTrabalhoFeller>
 {
-    private readonly OpenFileDialog openFileDialog;
-
-    public ApresentacaoConfiguracaoDadosMapaTrabalhoFeller(OpenFileDialog openFileDialog)
+    public ApresentacaoConfiguracaoDadosMapaTrabalhoFeller(OpenFileDialog openFileDialog) : base(openFileDialog)
     {
-        this.openFileDialog = openFileDialog;
         InitializeComponent();
-        ProcurarShpButton.Command = new AsyncRelayCommand(ProcurarShpAsync);
-        ProcurarDbfButton.Command = new AsyncRelayCommand(ProcurarDbfAsync);
-    }
-
-    private async Task ProcurarShpAsync()
-    {
-        // A cancelled picker returns null and leaves the typed path as it was.
-        var caminho = await openFileDialog.ShowAsync(TopLevel.GetTopLevel(this), "Arquivo .shp", "*.shp");
-        if (caminho != null) ModeloApresentacao.ShpString = caminho;
-    }
-
-    private async Task ProcurarDbfAsync()
-    {
-        var caminho = await openFileDialog.ShowAsync(TopLevel.GetTopLevel(this), "Arquivo .dbf", "*.dbf");
-        if (caminho != null) ModeloApresentacao.DbfString = caminho;
+        LigarBotoesProcurar(ProcurarShpButton, ProcurarDbfButton);
     }
 }
