@@ -25,32 +25,26 @@ public class ConvertMetreToString : IValueConverter
     public object Convert(object? value, Type targetType, object? parameter, CultureInfo culture)
     {
 
-        Metre result;
         // Null becomes an empty box; a non-Metre value passes through untouched, so it may reach
         // the view as a non-string.
-        if (value is null) return string.Empty; ;
+        if (value is null) return string.Empty;
 
-        if (value is not Metre) return value;
+        if (value is not Metre result) return value;
 
-        result = (Metre)value;
-
-        // Interpolation never yields null, so the fallback never applies. The number uses the
-        // current thread culture, not the binding's culture argument.
-        return $"{result.Value}" ?? string.Empty;
+        // The number uses the current thread culture, not the binding's culture argument.
+        return $"{result.Value}";
     }
 
     public object ConvertBack(object? value, Type targetType, object? parameter, CultureInfo culture)
     {
 
         // Null or non-string input reads back as zero rather than failing the binding.
-        if (value is null || value.GetType() != typeof(string))
+        if (value is not string text)
         {
             return Metre.Zero;
         }
         else
         {
-            string text = (string)value;
-
             // Empty or unparseable text leaves the value as it was. Parsing uses the current thread
             // culture, so "1.5" and "1,5" depend on the device locale.
             return double.TryParse(text, out var result)
@@ -68,27 +62,22 @@ public class ConvertPercentToString : IValueConverter
     public object Convert(object? value, Type targetType, object? parameter, CultureInfo culture)
     {
 
-        Percent result;
-        if (value is null) return string.Empty; ;
+        if (value is null) return string.Empty;
 
-        if (value is not Percent) return value;
+        if (value is not Percent result) return value;
 
-        result = (Percent)value;
-
-        return $"{result.Value}" ?? string.Empty;
+        return $"{result.Value}";
     }
 
     public object ConvertBack(object? value, Type targetType, object? parameter, CultureInfo culture)
     {
 
-        if (value is null || value.GetType() != typeof(string))
+        if (value is not string text)
         {
             return Percent.Zero;
         }
         else
         {
-            string text = (string)value;
-
             return float.TryParse(text, out var result)
                 ? new Percent(result)
                 : BindingOperations.DoNothing;
@@ -117,7 +106,7 @@ public static class ConvertersColheita
     {
 
         return num.HasValue
-            ? $"{float.Round((float)num.Value.Value * 100, 2).ToString(CultureInfo.InvariantCulture)}"
+            ? float.Round((float)num.Value.Value * 100, 2).ToString(CultureInfo.InvariantCulture)
             : "0";
     });
 
@@ -206,13 +195,13 @@ public static class ConvertersColheita
 
         if (!num.HasValue) return "00h:00m";
 
-        float ticks = num.Value.Value;
+        float seconds = num.Value.Value;
 
-        int hours = (int)(ticks / 3600);
+        int hours = (int)(seconds / 3600);
         // Keeps only the seconds past whole hours, so the minutes stay below 60.
-        ticks = ticks % 3600;
+        seconds = seconds % 3600;
 
-        int minutes = (int)(ticks / 60);
+        int minutes = (int)(seconds / 60);
 
         string hh = hours < 10
             ? $"0{hours}"
@@ -229,11 +218,11 @@ public static class ConvertersColheita
     /// Copies alpha along with RGB, so a transparent source colour stays transparent. Null gives a
     /// transparent brush.
     /// </summary>
-    public static FuncValueConverter<System.Drawing.Color?, IBrush> ColorToIbrushConverter { get; } = new((num) =>
+    public static FuncValueConverter<System.Drawing.Color?, IBrush> ColorToIBrushConverter { get; } = new((color) =>
     {
 
-        return num.HasValue
-            ? new SolidColorBrush(new Avalonia.Media.Color(num.Value.A, num.Value.R, num.Value.G, num.Value.B))
+        return color.HasValue
+            ? new SolidColorBrush(new Avalonia.Media.Color(color.Value.A, color.Value.R, color.Value.G, color.Value.B))
             : Brushes.Transparent;
     });
 
@@ -253,12 +242,10 @@ public static class ConvertersColheita
 
     public static FuncValueConverter<Hectare?, string?> HactarConverter { get; } = new((num) =>
     {
-        if (!num.HasValue) return $"{0.ToString()} ha";
+        if (!num.HasValue) return "0 ha";
 
         // Shows the hectares with two decimals: 25 becomes "25.00 ha".
-        string result = $"{num.Value.Value.ToString("F2", CultureInfo.InvariantCulture)} ha";
-
-        return result;
+        return $"{num.Value.Value.ToString("F2", CultureInfo.InvariantCulture)} ha";
     });
 
     public static FuncValueConverter<Minute?, string?> MinuteConverter { get; } = new((num) =>
