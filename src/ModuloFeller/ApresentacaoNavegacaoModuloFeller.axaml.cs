@@ -117,10 +117,7 @@ public partial class ApresentacaoNavegacaoModuloFeller :
         // Both the "Marcar Corte" and "Tilt Carga" buttons share this handler; only the button
         // named "BotaoCarregar" yields true, so renaming it in the XAML silently turns every tap
         // into false.
-        var isOpenFile = ((Avalonia
-            .Controls.Button)
-            sender).
-            Name == "BotaoCarregar";
-        ModeloApresentacao.ComandoSimularEletronica.Execute(isOpenFile);
+        var carregar = ((Avalonia.Controls.Button)sender).Name == "BotaoCarregar";
+        ModeloApresentacao.ComandoSimularEletronica.Execute(carregar);
     }
 }
