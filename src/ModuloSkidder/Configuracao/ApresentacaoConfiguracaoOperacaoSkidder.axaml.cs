@@ -2,13 +2,13 @@ using System;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
 using Avalonia.Media;
-using ControladoresModeloApresentacaoColheitaFlorestalSkidder =
-    Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.ColheitaFlorestal.ModuloColheitaFlorestalSkidder;
+using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.ColheitaFlorestal.ModuloColheitaFlorestalSkidder.Configuracao;
 
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Colheita.Aplicativo.ModuloSkidder.Configuracao
 {
-    public partial class ApresentacaoConfiguracaoOperacaoSkidder : Solribex.Apresentacao.Avalonia.Preview.UserControl<Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.ColheitaFlorestal.ModuloColheitaFlorestalSkidder.Configuracao.ModeloApresentacaoConfiguracaoOperacaoSkidder, Void, Void>
+    public partial class ApresentacaoConfiguracaoOperacaoSkidder : UserControl<ModeloApresentacaoConfiguracaoOperacaoSkidder, Void, Void>
     {
         /// <summary>
         /// The cards use ReflectionBinding, so paths resolve against the DataContext at runtime,
