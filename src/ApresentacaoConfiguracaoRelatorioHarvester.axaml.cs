@@ -28,10 +28,10 @@ public class ApresentacaoConfiguracaoRelatorioHarvester
 
         var nameScope = this.FindNameScope();
 
-        Teste = nameScope?.Find<ListBox>("Teste");
+        ListaAlarmes = nameScope?.Find<ListBox>("ListaAlarmes");
     }
 
     // Controls.
     [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.3.0.0")]
-    internal ListBox? Teste;
+    internal ListBox? ListaAlarmes;
 }
