@@ -95,7 +95,7 @@ public partial class ApresentacaoNavegacaoModuloFeller :
         ExpanderSupEsquerdo.IsExpanded = false;
     }
 
-    private void InformationFrame_Tapped_1(object? sender, TappedEventArgs e)
+    private void InformationFrame_OnTapped(object? sender, TappedEventArgs e)
     {
         // A tap on any of the three frames toggles all of them, so they stay in step only if they
         // start in the same state.
@@ -111,7 +111,7 @@ public partial class ApresentacaoNavegacaoModuloFeller :
     }
 
 
-    private void InputElement_OnTapped(object? sender, TappedEventArgs e)
+    private void SimularEletronica_OnTapped(object? sender, TappedEventArgs e)
     {
         if (sender == null) return;
         // Both the "Marcar Corte" and "Tilt Carga" buttons share this handler; only the button

@@ -68,7 +68,7 @@ public partial class ApresentacaoNavegacaoModuloForwarder : UserControl<ModeloAp
     }
 
 
-    private void InformationFrame_Tapped_1(object? sender, TappedEventArgs e)
+    private void InformationFrame_OnTapped(object? sender, TappedEventArgs e)
     {
         // Tapping any of the four frames flips all of them, so they expand and collapse together
         // as long as they start in the same state.
@@ -121,7 +121,7 @@ public partial class ApresentacaoNavegacaoModuloForwarder : UserControl<ModeloAp
         ExpanderSupEsquerdo.IsExpanded = false;
     }
 
-    private void InputElement_OnTapped(object? sender, TappedEventArgs e)
+    private void SimularEletronica_OnTapped(object? sender, TappedEventArgs e)
     {
         if (sender == null)
             return;

@@ -95,7 +95,7 @@ public partial class ApresentacaoNavegacaoModuloHarvester :
         ExpanderSupEsquerdo.IsExpanded = false;
     }
 
-    private void InformationFrame_Tapped_1(object? sender, TappedEventArgs e)
+    private void InformationFrame_OnTapped(object? sender, TappedEventArgs e)
     {
         // The three frames expand and collapse together.
         Frame1.IsExpanded = !Frame1.IsExpanded;
@@ -110,7 +110,7 @@ public partial class ApresentacaoNavegacaoModuloHarvester :
     }
 
 
-    private void InputElement_OnTapped(object? sender, TappedEventArgs e)
+    private void SimularEletronica_OnTapped(object? sender, TappedEventArgs e)
     {
         if (sender == null) return;
         // "Marcar Corte" (BotaoCarregar) passes true, "Tilt Carga" passes false.

@@ -91,7 +91,7 @@ public partial class ApresentacaoNavegacaoModuloSkidder : UserControl<ModeloApre
             !ModeloApresentacao.ModeloAplicacaoControladorColheitaFlorestalSkidderManual.PerspectiveMode);
     }
 
-    private void InformationFrame_Tapped_1(object? sender, TappedEventArgs e)
+    private void InformationFrame_OnTapped(object? sender, TappedEventArgs e)
     {
         // Tapping any of the four frames flips all four. Each frame flips its own state, so frames
         // that differ keep differing.
@@ -136,7 +136,7 @@ public partial class ApresentacaoNavegacaoModuloSkidder : UserControl<ModeloApre
         ExpanderSupEsquerdo.IsExpanded = false;
     }
 
-    private void InputElement_OnTapped(object? sender, TappedEventArgs e)
+    private void SimularEletronica_OnTapped(object? sender, TappedEventArgs e)
     {
         if (sender == null) return;
         // Both load and unload buttons share this handler. Only the control named "BotaoCarregar"
