@@ -16,7 +16,7 @@ using OpenFileDialog = Solribex.Presentation.View.OpenFileDialog;
 namespace Solribex.Maquina.Controladores.Apresentacao.Colheita.Aplicativo.ModuloSkidder;
 
 /// <summary>
-/// Tela AXAML real usada na navegação do aplicativo do Skidder.
+/// Tela AXAML usada na navegação do aplicativo do Skidder.
 /// </summary>
 public partial class ApresentacaoNavegacaoModuloSkidder : UserControl<ModeloApresentacaoNavegacaoSkidder, Void, Void>
 {
